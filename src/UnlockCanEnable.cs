@@ -7,7 +7,7 @@ public class UnlockCanEnable : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		LevelsUnlocked = LevelManager.GetComponent<UnlockLevels>().Unlocks;
+		LevelsUnlocked = LevelManager.GetComponent<Unlock>().Unlocks;
 		UIButton button = GetComponent<UIButton>();
 		// For example, with 3 unlocked, values up to 3 enable the button and 4 disables it.
 		if (LvlBelowButtonLvl <= LevelsUnlocked) {
