@@ -174,9 +174,8 @@ public class Scene {
 		}
 		screen.AppendLine("Camera rotation: " + GameObject.Find("TDTK/Camera").transform.eulerAngles);
 		GameObject tutorial = GameObject.Find("Tutorial");
-		screen.AppendLine("Tutorial: step " + tutorial.GetComponent<Tutorial>().count
-			+ ", picture " + tutorial.GetComponent<UISprite>().spriteName
-			+ (tutorial.GetComponent<UIPanel>() != null ? ", panel shown" : ", panel gone"));
+		screen.AppendLine(tutorial == null ? "Tutorial: gone" : "Tutorial: step " + tutorial.GetComponent<Tutorial>().count
+			+ ", picture " + tutorial.GetComponent<UISprite>().spriteName);
 		screen.AppendLine("Saved: LevelsUnlocked " + PlayerPrefs.GetInt("LevelsUnlocked")
 			+ ", " + HighScoreName + " " + PlayerPrefs.GetInt(HighScoreName));
 		return screen.ToString();

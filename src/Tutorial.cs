@@ -55,7 +55,7 @@ public class Tutorial : MonoBehaviour {
 		// Counts past 4 leave the last step shown until count reaches tutCountEnd.
 		if (count == tutCountEnd)
 		{
-			Destroy(tutPan);
+			Destroy(tutPan.gameObject);
 		}
 	}
 }

@@ -16,14 +16,19 @@ namespace UnityEngine {
 			return gameObject.GetComponent<T>();
 		}
 
-		/// <summary>Removes the component from its object, as the engine does at the end of the frame.</summary>
-		public static void Destroy(MonoBehaviour obj) {
-			obj.gameObject.components.Remove(obj);
+		/// <summary>Destroys the object and its children: each gets OnDisable, then loses its components and leaves the scene.</summary>
+		public static void Destroy(GameObject obj) {
+			foreach (GameObject child in GameObject.scene.Where(other => other.transform.parent == obj.transform).ToArray()) {
+				Destroy(child);
+			}
+			obj.SendMessage("OnDisable");
+			obj.components.Clear();
+			GameObject.scene.Remove(obj);
 		}
 	}
 
 	public class GameObject {
-		static readonly List<GameObject> scene = new List<GameObject>();
+		internal static readonly List<GameObject> scene = new List<GameObject>();
 		internal readonly List<MonoBehaviour> components = new List<MonoBehaviour>();
 		public string name;
 		public Transform transform;

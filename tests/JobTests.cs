@@ -154,8 +154,8 @@ public class JobTests {
 			Assert.Equal(texts[step], tutorial.tutLabel.text);
 			Assert.Equal(images[step], tutorial.tutPic.spriteName);
 		}
-		Assert.NotNull(GameObject.Find("Tutorial").GetComponent<UIPanel>());
+		Assert.NotNull(GameObject.Find("Tutorial"));
 		Run(scene, "Tutorial Next");
-		Assert.Null(GameObject.Find("Tutorial").GetComponent<UIPanel>());
+		Assert.Null(GameObject.Find("Tutorial"));
 	}
 }
