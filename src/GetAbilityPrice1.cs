@@ -10,7 +10,6 @@ public class GetAbilityPrice1 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		UILabel m_Text = GetComponent<UILabel>();
 		// Fixed at 15, which overrides any value set in the inspector.
 		cost1 = 15;
 
@@ -19,8 +18,7 @@ public class GetAbilityPrice1 : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		int resources = GameControl.GetResourceVal();
-		money = resources;
+		money = GameControl.GetResourceVal();
 		// Equal money counts as affordable: a cost of 15 with 15 resources turns the label green.
 		if (cost1 < money || cost1 == money){
 			canAfford = true;

@@ -18,8 +18,7 @@ public class GetTowerPrice : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		int resources = GameControl.GetResourceVal();
-		money = resources;
+		money = GameControl.GetResourceVal();
 		// Green when resources cover the cost, equality included; red only when the cost exceeds
 		// resources.
 		if (cost1 < money || cost1 == money){
